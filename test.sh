@@ -4,7 +4,7 @@ cd "$(dirname "$0")"
 dotnet build src || exit 1
 setsid ./start.sh & trap 'kill -- -$!' EXIT
 url=http://127.0.0.1:8080
-for i in $(seq 60); do curl -s -o /dev/null $url/Home/About && break; sleep 1; done
+for i in $(seq 60); do curl -sf -o /dev/null $url/Home/About && break; sleep 1; done
 passed=0 failed=0
 check() {
     if curl -s "$url$1" | grep -q "$2"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $1 lacks $2"; fi
