@@ -14,6 +14,7 @@ check /Home/About 'Your application description page.'
 check /Home/Contact 'Your contact page.'
 check /Home/Payment 'Your payment confirmation page.'
 check '/Payment/Payment?token=t&digiSign=d&customer_account_reference=c' 'confirmation Number : [0-9]'
+check '/Payment/Payment?token=t&digiSign=d&customer_account_reference=c2' 'confirmation Number : [0-9]'
 check '/Payment/Payment?digiSign=d&customer_account_reference=c' 'not succesfull.*token is missing'
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]

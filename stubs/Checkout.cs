@@ -1,13 +1,17 @@
 // Stand-in for the checkout service's client library, which can't be had here: it checks the
-// request as the service would refuse it and answers without any network or credential check.
+// request as the service would refuse it, a repeated request id included, and answers without any
+// network or credential check.
 using System.Collections.Generic;
 
 namespace Com.Alacriti.Checkout.Utility
 {
     public class InvocationContext
     {
+        public string RequestId { get; }
+
         public InvocationContext(string processingId, string privateKey, string publicKey, string requestId)
         {
+            RequestId = requestId;
         }
     }
 }
@@ -33,6 +37,7 @@ namespace Com.Alacriti.Checkout.Api
 {
     public class Payment
     {
+        private static readonly HashSet<string> requestIds = new HashSet<string>();
         private readonly string customerAccountReference, amount;
         private string token, digiSign, client;
 
@@ -61,6 +66,7 @@ namespace Com.Alacriti.Checkout.Api
             if (string.IsNullOrEmpty(token)) result.ErrorList.Add("token is missing");
             if (string.IsNullOrEmpty(digiSign)) result.ErrorList.Add("digiSign is missing");
             if (string.IsNullOrEmpty(customerAccountReference)) result.ErrorList.Add("customer_account_reference is missing");
+            lock (requestIds) if (!requestIds.Add(ctx.RequestId)) result.ErrorList.Add("requestId is a duplicate");
             if (result.ErrorList.Count == 0)
             {
                 uint hash = 2166136261;

@@ -30,7 +30,7 @@ namespace PaymentsWebAppFramework.Controllers
             System.Console.WriteLine("in Payment action result");
 
             Random random = new Random();
-            int number = random.Next(9, 10);
+            int number = random.Next(9, int.MaxValue);
             string requestId = "irq" + number.ToString();
 
             InvocationContext ctx = new InvocationContext(processing_id, private_key, public_key, requestId);
